@@ -17,7 +17,7 @@ namespace SELVONOR
 		{
 			m_pLSOwner = pLSOwner;
 			// A null owner is allowed; then neither prh nor pri runs.
-			if (m_pLSOwner != (TLSOwner*)0)
+			if (m_pLSOwner != null)
 			{
 				Module1.prh(m_pLSOwner);
 			}
@@ -26,7 +26,7 @@ namespace SELVONOR
 
 		private unsafe void ReleaseOwner()
 		{
-			if (m_pLSOwner != (TLSOwner*)0)
+			if (m_pLSOwner != null)
 			{
 				Module1.pri(m_pLSOwner);
 			}
