@@ -45,8 +45,7 @@ namespace SELVONOR
 				flag = true;
 				m_pOwner.DoShowNormal();
 			}
-			bool result = flag;
-			return result;
+			return flag;
 		}
 
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool bDisposing)
