@@ -15,7 +15,7 @@ namespace SELVONOR
 			this.m_pLSOwner = pLSOwner;
 			if (this.m_pLSOwner != null)
 			{
-				Module1.qwj(this.m_pLSOwner);
+				Module1.AddHold(this.m_pLSOwner);
 			}
 			this.m_pOwner = pOwner;
 		}
@@ -24,9 +24,9 @@ namespace SELVONOR
 		{
 			if (this.m_pLSOwner != null)
 			{
-				Module1.qwk(this.m_pLSOwner);
+				Module1.ReleaseHold(this.m_pLSOwner);
 			}
-			// Nulling makes a repeated Dispose skip qwk, so it runs at most once per qwj from the
+			// Nulling makes a repeated Dispose skip ReleaseHold, so it runs at most once per AddHold from the
 			// constructor.
 			this.m_pLSOwner = null;
 		}

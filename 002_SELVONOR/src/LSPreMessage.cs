@@ -16,10 +16,10 @@ namespace SELVONOR
 		public unsafe LSPreMessage(TLSOwner* pLSOwner, WaitFrm pOwner)
 		{
 			m_pLSOwner = pLSOwner;
-			// A null owner is allowed; then neither prh nor pri runs.
+			// A null owner is allowed; then neither AddHold nor ReleaseHold runs.
 			if (m_pLSOwner != null)
 			{
-				Module1.prh(m_pLSOwner);
+				Module1.AddHold(m_pLSOwner);
 			}
 			m_pOwner = pOwner;
 		}
@@ -28,10 +28,10 @@ namespace SELVONOR
 		{
 			if (m_pLSOwner != null)
 			{
-				Module1.pri(m_pLSOwner);
+				Module1.ReleaseHold(m_pLSOwner);
 			}
-			// Clearing the pointer makes a repeated Dispose skip pri, so it runs at most once per
-			// prh.
+			// Clearing the pointer makes a repeated Dispose skip ReleaseHold, so it runs at most once per
+			// AddHold.
 			m_pLSOwner = null;
 		}
 
