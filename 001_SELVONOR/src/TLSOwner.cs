@@ -2,7 +2,7 @@ namespace SELVONOR
 {
 	public struct TLSOwner
 	{
-		// The holds taken on this owner: Module1's first helper counts up, the second down.
+		// The holds taken on this owner: Module1.AddHold counts up, ReleaseHold down.
 		public int m_nHolds;
 	}
 }
